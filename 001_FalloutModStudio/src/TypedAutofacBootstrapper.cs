@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using SingularityShift.Common.Extensions;
-using SingularityShift.Common.Extensions.Collections;
-using SingularityShift.Common.Utils;
 
 using Gurock.SmartInspect.PostSharp;
 
