@@ -100,9 +100,9 @@ namespace FalloutModStudio {
         }
       }
 
-      var type = String.IsNullOrEmpty(key) ? serviceType.GetFriendlyName() : key;
+      var contract = String.IsNullOrEmpty(key) ? serviceType.GetFriendlyName() : key;
 
-      var msg = String.Format("Could not locate any instances of contract {0}.", type);
+      var msg = String.Format("Could not locate any instances of contract {0}.", contract);
 
       throw new Exception(msg);
     }
